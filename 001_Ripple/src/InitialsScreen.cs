@@ -607,8 +607,8 @@ namespace Ripple
         public override void DownPressed()
         {
             bool didPressButton = false;
-            // Nothing happens, including the base call, while a direction was already held in the
-            // previous frame.
+            // No letter changes while a direction was already held in the previous frame. The base
+            // call still marks the direction as held, so holding it changes the letter only once.
             if (movementPrevious == false)
             {
                 // Change left initial if leftInitial is currently being selected
@@ -636,9 +636,8 @@ namespace Ripple
                 {
                     Sound.Play(Sounds.Crank);
                 }
-
-                base.DownPressed();
             }
+            base.DownPressed();
         }
 
         /// <summary>
@@ -656,6 +655,10 @@ namespace Ripple
                 if (sceneItem is Segment)
                 {
                     (sceneItem as Segment).Draw();
+                }
+                if (sceneItem is Number)
+                {
+                    (sceneItem as Number).Draw();
                 }
             }
 
@@ -771,6 +774,10 @@ namespace Ripple
                 {
                     (sceneItem as Segment).Update(gameTime);
                 }
+                if (sceneItem is Number)
+                {
+                    (sceneItem as Number).Update(gameTime);
+                }
             }
         }
 
@@ -809,8 +816,8 @@ namespace Ripple
                 {
                     Sound.Play(Sounds.Crank);
                 }
-                base.UpPressed();
             }
+            base.UpPressed();
         }
 
         #endregion

@@ -118,7 +118,7 @@ namespace Ripple
                 if (w != null)
                 {
                     // Fade has already run this frame, so every word gets the same colour.
-                    w.Color = new Microsoft.Xna.Framework.Graphics.Color((byte)color.X, (byte)color.Y, (byte)color.Z, (byte)color.W);
+                    w.Color = new Microsoft.Xna.Framework.Color((byte)color.X, (byte)color.Y, (byte)color.Z, (byte)color.W);
                     si.Update(gameTime);
                 }
             }

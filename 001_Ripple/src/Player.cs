@@ -81,7 +81,7 @@ namespace Ripple
             ScreenHandler.ScreenEngine.ScreenShapes.BuildPlayer(this, Ripple.Graphics, Ripple.BasicFX, Ripple.VertexDec);
 
             base.Position = where;
-            base.Color = Microsoft.Xna.Framework.Graphics.Color.White;
+            base.Color = Microsoft.Xna.Framework.Color.White;
             base.Rotation = 0;
             base.Radius = StaticVariables.PlayerRadius;
             base.IsAlive = true;

@@ -35,6 +35,7 @@ namespace Ripple
             private LogoScreen _objLogo;
             private TitleScreen _objTitle;
             private CreditsScreen _objCredits;
+            private InstructionsScreen _objInstructions;
             private HighScoreScreen _objHighScores;
             private InitialsScreen _objInitials;
             private BehaviorScreen _objBehavior;
@@ -208,6 +209,10 @@ namespace Ripple
             {
                 _objHighScores.Draw();
             }
+            if (GameState == EGameState.Instructions && _objInstructions != null)
+            {
+                _objInstructions.Draw();
+            }
             if (GameState == EGameState.INITIALS_SCREEN && _objInitials != null)
             {
                 _objInitials.Draw();
@@ -291,7 +296,7 @@ namespace Ripple
         protected override void LoadContent()
         {
             // This block was creaed by the template
-            _objBasicEffect = new BasicEffect(_objGraphics.GraphicsDevice, null);
+            _objBasicEffect = new BasicEffect(_objGraphics.GraphicsDevice);
             _objBasicEffect.VertexColorEnabled = true;
             // The orthographic projection puts the origin at the top left, with y growing downward
             // and depth 0 to 1. Vertex positions are therefore screen pixels, so a point at (640,
@@ -303,8 +308,7 @@ namespace Ripple
                                         0, 0, 1);
             // The same declaration and effect are handed to the segment buffer, which renders
             // every line once per frame in Draw.
-            vertexDeclaration = new VertexDeclaration(_objGraphics.GraphicsDevice,
-                                    VertexPositionColor.VertexElements);
+            vertexDeclaration = VertexPositionColor.VertexDeclaration;
 
             // Initialize
             GameEngine.SegmentBuffer.Device = _objGraphics.GraphicsDevice;
@@ -326,6 +330,7 @@ namespace Ripple
             _objLogo = null;
             _objTitle = null;
             _objCredits = null;
+            _objInstructions = null;
             _objHighScores = null;
             _objInitials = null;
             _objBehavior = null;
@@ -392,6 +397,25 @@ namespace Ripple
                 {
                     _eGameState = _objCredits.NextScreen;
                     _objCredits = null;
+                }
+            }
+            if (GameState == EGameState.Instructions)
+            {
+                if (_objInstructions == null)
+                {
+                    _objInstructions = new InstructionsScreen(gatTimer);
+                }
+            }
+            if (_objInstructions != null && GameState == EGameState.Instructions)
+            {
+                _objInstructions.Update(tsTotalGameTime, gatTimer.ElapsedGameTime);
+            }
+            if (GameState == EGameState.Instructions && _objInstructions != null)
+            {
+                if (_objInstructions.IsFinished)
+                {
+                    _eGameState = _objInstructions.NextScreen;
+                    _objInstructions = null;
                 }
             }
             if (GameState == EGameState.HIGH_SCORE_SCREEN)

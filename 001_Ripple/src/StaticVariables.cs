@@ -62,6 +62,7 @@ namespace Ripple
         private static Vector2 verticalOffSet = new Vector2(0, 25);
 
         //Enemy and ripple behaviour is determined by these.
+        private static float playerRadius = 5;
         private static float circleoidRadius = 35;
         private static float diveoidRadius = 20;
         private static float dodgeoidTurnSpeed = 0.5f;
@@ -115,6 +116,8 @@ namespace Ripple
             get { return playerSelected; }
             set { playerSelected = value; }
         }
+
+        public static bool PlayerSelected { get { return playerSelected; } set { playerSelected = value; } }
 
         public static int MaximumRippleCount
         {
@@ -181,6 +184,8 @@ namespace Ripple
         }
 
         public static float CollisionTolerance { get { return collisionTolerance; } }
+
+        public static float PlayerRadius { get { return playerRadius; } }
 
         public static int CircleoidPoints { get { return circleoidPoints; } }
         public static float CircleoidRadius { get { return circleoidRadius; } }

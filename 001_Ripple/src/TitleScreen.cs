@@ -33,7 +33,7 @@ namespace Ripple
         private Vector2 centerScreen;
         private Vector2 verticalOffset = StaticVariables.VerticalOffSet;
         private Vector2 lastVerticalMovement = Vector2.Zero;
-        private Cue menuMusic;
+        private SoundEffectInstance menuMusic;
         private Vector2 maximumUnderlineVertical = Vector2.Zero;
         private Vector2 minimumUnderlineVertical = Vector2.Zero;
         private Vector2 horizontalOffset = StaticVariables.HorizontalOffset;
@@ -470,7 +470,9 @@ namespace Ripple
             {
                 if (si is Word)
                 {
-                    (si as Word).Color = new Color((byte)color.X, (byte)color.Y, (byte)color.Z, (byte)color.W);
+                    // In trial mode the locked entries keep the red the constructor gave them.
+                    if (!(Guide.IsTrialMode && (si == highScores || si == enemyCreator)))
+                        (si as Word).Color = new Color((byte)color.X, (byte)color.Y, (byte)color.Z, (byte)color.W);
                     (si as Word).Update(gameTime);
                 }
                 

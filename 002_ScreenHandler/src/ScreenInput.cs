@@ -9,6 +9,7 @@ using Microsoft.Xna.Framework.Storage;
 using SegmentEngine.GameEngine;
 using EnumeratorCollection;
 using GameInput.InputEngine;
+using Ripple;
 
 namespace ScreenHandler
 {

@@ -1,0 +1,8 @@
+// Only using lines name these namespaces.
+namespace SegmentEngine.GameEngine.Base
+{
+}
+
+namespace SegmentEngine.Enums
+{
+}

@@ -1,0 +1,10 @@
+namespace EnumeratorCollection
+{
+    public enum EBulletType
+    {
+        Straight,
+        Homing,
+        Shotgun,
+        SwitchLane
+    }
+}

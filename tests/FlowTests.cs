@@ -1,0 +1,138 @@
+using System.IO;
+using System.Linq;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.GamerServices;
+using Microsoft.Xna.Framework.Input;
+using EnumeratorCollection;
+using ScreenHandler.ScreenEngine;
+using Xunit;
+
+namespace Ripple.Tests
+{
+    /// <summary>
+    /// The screens as Ripple.Update joins them, driven by the keyboard.
+    /// </summary>
+    [Collection("game")]
+    public class FlowTests
+    {
+        private readonly GameFixture fixture;
+
+        public FlowTests(GameFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        private static string Text(Word word)
+        {
+            return string.Concat(word.GetLetters.Select(letter => letter.Character));
+        }
+
+        [Fact]
+        public void CreditsOpensFromTheMenuAndBackReturnsToTheTitle()
+        {
+            fixture.OpenMenu();
+            fixture.Choose(2);
+            Assert.Equal(EGameState.CREDITS_SCREEN, Ripple.GameState);
+
+            fixture.Press(Keys.Escape);
+            Assert.Equal(EGameState.TITLE_SCREEN, Ripple.GameState);
+        }
+
+        [Fact]
+        public void InstructionsOpensFromTheMenuAndBackReturnsToTheTitle()
+        {
+            fixture.OpenMenu();
+            fixture.Choose(3);
+            Assert.Equal(EGameState.Instructions, Ripple.GameState);
+
+            fixture.Press(Keys.Escape);
+            Assert.Equal(EGameState.TITLE_SCREEN, Ripple.GameState);
+        }
+
+        [Fact]
+        public void TrialKeepsHighScoresAndTheEditorClosedUntilBought()
+        {
+            try
+            {
+                fixture.OpenMenu();
+                fixture.Choose(1);
+                Assert.Equal(EGameState.TITLE_SCREEN, Ripple.GameState);
+                fixture.Choose(4);
+                Assert.Equal(EGameState.TITLE_SCREEN, Ripple.GameState);
+
+                Guide.SimulateTrialMode = false;
+                fixture.OpenMenu();
+                fixture.Choose(1);
+                Assert.Equal(EGameState.HIGH_SCORE_SCREEN, Ripple.GameState);
+
+                fixture.OpenMenu();
+                fixture.Choose(4);
+                Assert.Equal(EGameState.BEHAVIOR_SCREEN, Ripple.GameState);
+            }
+            finally
+            {
+                Guide.SimulateTrialMode = true;
+            }
+        }
+
+        [Fact]
+        public void BuyIsOfferedOnlyWhileAGamerWhoMayBuyIsSignedIn()
+        {
+            SignedInGamer gamer = new SignedInGamer { IsSignedInToLive = true };
+            gamer.Privileges.AllowPurchaseContent = true;
+            try
+            {
+                Gamer.SignedInGamers[PlayerIndex.One] = gamer;
+                TitleScreen title = new TitleScreen(fixture.Game.Clock);
+                title.Update(fixture.Game.Clock.TotalGameTime, fixture.Game.Clock.ElapsedGameTime);
+                fixture.Game.Tick(6);
+                FixtureKeys(title, Keys.Enter);
+                title.Update(fixture.Game.Clock.TotalGameTime, fixture.Game.Clock.ElapsedGameTime);
+                Assert.Contains(title.Scene.OfType<Word>(), word => Text(word) == "buy full version");
+
+                gamer.Privileges.AllowPurchaseContent = false;
+                title.Update(fixture.Game.Clock.TotalGameTime, fixture.Game.Clock.ElapsedGameTime);
+                Assert.DoesNotContain(title.Scene.OfType<Word>(), word => Text(word) == "buy full version");
+            }
+            finally
+            {
+                Gamer.SignedInGamers[PlayerIndex.One] = null;
+            }
+        }
+
+        private void FixtureKeys(TitleScreen title, Keys key)
+        {
+            GameFixture.Hold(key);
+            title.Update(fixture.Game.Clock.TotalGameTime, fixture.Game.Clock.ElapsedGameTime);
+            GameFixture.Hold();
+        }
+
+        [Fact]
+        public void TouchingAnEnemyEndsTheGameAtTheInitialsScreenWithTheScore()
+        {
+            File.Delete(Path.Combine(fixture.Storage, StaticVariables.ContainerName, StaticVariables.HighScoresPath));
+            fixture.OpenMenu();
+            fixture.Choose(0);
+            Assert.Equal(EGameState.PLAY_GAME, Ripple.GameState);
+
+            Level level = Ripple.Level;
+            level.PlayerScore = 1234;
+            Player ship = level.Scene.OfType<Player>().Single();
+            level.Scene.Add(new Trackoid(ship.Position, ship));
+            fixture.Game.Step();
+            Assert.False(ship.IsAlive);
+            for (int i = 0; i < 4; i++)
+            {
+                fixture.Game.Step(0.5);
+            }
+            Assert.Equal(EGameState.INITIALS_SCREEN, Ripple.GameState);
+
+            fixture.Press(Keys.Space);
+            fixture.Press(Keys.Space);
+            fixture.Press(Keys.Space);
+            Assert.Equal(EGameState.HIGH_SCORE_SCREEN, Ripple.GameState);
+            Assert.Equal("aaa", StaticVariables.HighScores.PlayerName[4]);
+            Assert.Equal(1234, StaticVariables.HighScores.Score[4]);
+        }
+    }
+}
