@@ -50,6 +50,28 @@ namespace Ripple.Tests
         }
 
         [Fact]
+        public void TheEditorMenusEntriesReachTheCreatorStatesInOrderAndBackTheTitle()
+        {
+            EGameState[] served = { EGameState.HELP1_SCREEN, EGameState.HELP2_SCREEN, EGameState.HELP3_SCREEN,
+                EGameState.HELP4_SCREEN, EGameState.HELP5_SCREEN };
+            for (int entry = 0; entry < served.Length; entry++)
+            {
+                BehaviorScreen behavior = new BehaviorScreen(fixture.Game.Clock);
+                for (int i = 0; i < entry; i++)
+                {
+                    fixture.Push(behavior, Keys.Down);
+                }
+                fixture.Push(behavior, Keys.Space);
+                Assert.True(behavior.IsFinished);
+                Assert.Equal(served[entry], behavior.NextScreen);
+            }
+
+            BehaviorScreen leaving = new BehaviorScreen(fixture.Game.Clock);
+            fixture.Push(leaving, Keys.Escape);
+            Assert.Equal(EGameState.TITLE_SCREEN, leaving.NextScreen);
+        }
+
+        [Fact]
         public void TrialKeepsHighScoresAndTheEditorClosedUntilBought()
         {
             try
@@ -86,8 +108,7 @@ namespace Ripple.Tests
                 TitleScreen title = new TitleScreen(fixture.Game.Clock);
                 title.Update(fixture.Game.Clock.TotalGameTime, fixture.Game.Clock.ElapsedGameTime);
                 fixture.Game.Tick(6);
-                FixtureKeys(title, Keys.Enter);
-                title.Update(fixture.Game.Clock.TotalGameTime, fixture.Game.Clock.ElapsedGameTime);
+                fixture.Push(title, Keys.Enter);
                 Assert.Contains(title.Scene.OfType<Word>(), word => Text(word) == "buy full version");
 
                 gamer.Privileges.AllowPurchaseContent = false;
@@ -98,13 +119,6 @@ namespace Ripple.Tests
             {
                 Gamer.SignedInGamers[PlayerIndex.One] = null;
             }
-        }
-
-        private void FixtureKeys(TitleScreen title, Keys key)
-        {
-            GameFixture.Hold(key);
-            title.Update(fixture.Game.Clock.TotalGameTime, fixture.Game.Clock.ElapsedGameTime);
-            GameFixture.Hold();
         }
 
         [Fact]

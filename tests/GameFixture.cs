@@ -5,6 +5,7 @@ using System.Reflection;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using EnumeratorCollection;
+using ScreenHandler.ScreenEngine;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -75,6 +76,17 @@ namespace Ripple.Tests
             Game.Step();
             Hold();
             Game.Step();
+        }
+
+        /// <summary>
+        /// One push of the key on a screen of its own, outside Ripple.Update.
+        /// </summary>
+        public void Push(Screen screen, Keys key)
+        {
+            Hold(key);
+            screen.Update(Game.Clock.TotalGameTime, Game.Clock.ElapsedGameTime);
+            Hold();
+            screen.Update(Game.Clock.TotalGameTime, Game.Clock.ElapsedGameTime);
         }
 
         /// <summary>
