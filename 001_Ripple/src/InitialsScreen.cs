@@ -113,14 +113,14 @@ namespace Ripple
 
             playerScore = p_playerScore;
 
-            // The prompt sits two vertical offsets from the centre, and the score sits two
-            // horizontal offsets from the centre.
+            // The prompt sits two vertical offsets above the centre, and the score two below it,
+            // clear of the initials on the centre row.
             enterYourInitials = new Word("enter your initials",
             centerScreen - 2 * verticalOffset, false, Ripple.ScreenWidth, Ripple.SpeedScaler, Ripple.Graphics, Ripple.BasicFX, Ripple.VertexDec);
 
             // The score is fixed as text when the screen is built and does not change afterwards.
             currentHighScore = new Number(p_playerScore.ToString(),
-                centerScreen - 2 * horizontalOffset, false, Ripple.ScreenWidth, Ripple.SpeedScaler,
+                centerScreen + 2 * verticalOffset, false, Ripple.ScreenWidth, Ripple.SpeedScaler,
                 Ripple.Graphics, Ripple.BasicFX, Ripple.VertexDec);
 
             #region Letter Constructor
