@@ -79,6 +79,28 @@ namespace Ripple.Tests
         }
 
         [Fact]
+        public void OnlyBackLeavesTheGameForTheTitle()
+        {
+            try
+            {
+                Level level = QuietLevel();
+                foreach (Keys key in new[] { Keys.B, Keys.X, Keys.Y, Keys.Q, Keys.E, Keys.Enter })
+                {
+                    fixture.Push(level, key);
+                }
+                Assert.False(level.IsFinished);
+
+                fixture.Push(level, Keys.Escape);
+                Assert.True(level.IsFinished);
+                Assert.Equal(EGameState.TITLE_SCREEN, level.NextScreen);
+            }
+            finally
+            {
+                StaticVariables.MaximumEnemyCount = 50;
+            }
+        }
+
+        [Fact]
         public void ARippleDestroysOnlyShotEnemiesScoringPointsTimesItsKillCount()
         {
             try
