@@ -74,6 +74,13 @@ namespace Ripple.Tests
         [Fact]
         public void TrialKeepsHighScoresAndTheEditorClosedUntilBought()
         {
+            TitleScreen title = new TitleScreen(fixture.Game.Clock);
+            title.Update(fixture.Game.Clock.TotalGameTime, fixture.Game.Clock.ElapsedGameTime);
+            fixture.Game.Tick(6);
+            fixture.Push(title, Keys.Enter);
+            Word[] red = title.Scene.OfType<Word>().Where(word => word.Color == Color.Red).ToArray();
+            Assert.Equal(new[] { "high scores", "enemy editor" }, red.Select(Text));
+
             try
             {
                 fixture.OpenMenu();
