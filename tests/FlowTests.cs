@@ -28,25 +28,17 @@ namespace Ripple.Tests
         }
 
         [Fact]
-        public void CreditsOpensFromTheMenuAndBackReturnsToTheTitle()
+        public void CreditsAndInstructionsOpenFromTheMenuAndBackReturnsToTheTitle()
         {
-            fixture.OpenMenu();
-            fixture.Choose(2);
-            Assert.Equal(EGameState.CREDITS_SCREEN, Ripple.GameState);
+            foreach (var (entry, state) in new[] { (2, EGameState.CREDITS_SCREEN), (3, EGameState.Instructions) })
+            {
+                fixture.OpenMenu();
+                fixture.Choose(entry);
+                Assert.Equal(state, Ripple.GameState);
 
-            fixture.Press(Keys.Escape);
-            Assert.Equal(EGameState.TITLE_SCREEN, Ripple.GameState);
-        }
-
-        [Fact]
-        public void InstructionsOpensFromTheMenuAndBackReturnsToTheTitle()
-        {
-            fixture.OpenMenu();
-            fixture.Choose(3);
-            Assert.Equal(EGameState.Instructions, Ripple.GameState);
-
-            fixture.Press(Keys.Escape);
-            Assert.Equal(EGameState.TITLE_SCREEN, Ripple.GameState);
+                fixture.Press(Keys.Escape);
+                Assert.Equal(EGameState.TITLE_SCREEN, Ripple.GameState);
+            }
         }
 
         [Fact]
