@@ -40,7 +40,8 @@ namespace Ripple.Tests
                 fixture.Press(Keys.Space);
                 Assert.Equal(EGameState.PlanMakerWander, Ripple.GameState);
 
-                // Points 0 and 4 make the top line, 4 and 24 the right-hand one; 23 is undone.
+                // Points 0 and 4 make the top line, 4 and 24 the right-hand one; 23 is undone, and
+                // 22 is left without its pair.
                 fixture.Press(Keys.Space);
                 for (int i = 0; i < 4; i++)
                 {
@@ -56,6 +57,8 @@ namespace Ripple.Tests
                 fixture.Press(Keys.Left);
                 fixture.Press(Keys.Space);
                 fixture.Press(Keys.B);
+                fixture.Press(Keys.Left);
+                fixture.Press(Keys.Space);
                 fixture.Press(Keys.Enter);
                 Assert.Equal(EGameState.TITLE_SCREEN, Ripple.GameState);
             }
@@ -67,9 +70,11 @@ namespace Ripple.Tests
             Assert.True(File.Exists(Saved(StaticVariables.WanderoidSettingsPath)));
             StaticVariables.WanderData = null;
             EnemyShapes.LoadEnemyShapes();
-            Assert.Equal(new[] { 0, 4, 4, 24, 0 }, new[] { StaticVariables.WanderData.WanderiodSegment1Vertex1,
+            Assert.Equal(new[] { 0, 4, 4, 24, 22, 22, 0, 0 }, new[] { StaticVariables.WanderData.WanderiodSegment1Vertex1,
                 StaticVariables.WanderData.WanderiodSegment1Vertex2, StaticVariables.WanderData.WanderiodSegment2Vertex1,
-                StaticVariables.WanderData.WanderiodSegment2Vertex2, StaticVariables.WanderData.WanderiodSegment3Vertex1 });
+                StaticVariables.WanderData.WanderiodSegment2Vertex2, StaticVariables.WanderData.WanderiodSegment3Vertex1,
+                StaticVariables.WanderData.WanderiodSegment3Vertex2, StaticVariables.WanderData.WanderiodSegment4Vertex1,
+                StaticVariables.WanderData.WanderiodSegment4Vertex2 });
 
             Level level = new Level(fixture.Game.Clock);
             level.Update();

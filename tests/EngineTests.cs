@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Microsoft.Xna.Framework;
 using SegmentEngine.GameEngine;
+using ScreenHandler.ScreenEngine;
 using Xunit;
 
 namespace Ripple.Tests
@@ -101,6 +102,14 @@ namespace Ripple.Tests
             }
             pool.RemoveAll(SceneItem.IsDeleted);
             Assert.Empty(pool);
+        }
+
+        [Fact]
+        public void TheLetterUIsMirroredAcrossItsMiddle()
+        {
+            Word word = new Word("u", Vector2.Zero, false, Ripple.ScreenWidth, Ripple.SpeedScaler, Ripple.Graphics, Ripple.BasicFX, Ripple.VertexDec);
+            Vector2[] ends = word.GetSegments.SelectMany(segment => new[] { segment.OriginalVertex1, segment.OriginalVertex2 }).ToArray();
+            Assert.All(ends, end => Assert.Contains(new Vector2(-end.X, end.Y), ends));
         }
 
         [Fact]

@@ -32,6 +32,37 @@ namespace Ripple.Tests
             Assert.False(Read(Keys.Enter).StartPressed);
         }
 
+        private class StartCounter : ScreenHandler.ScreenInput
+        {
+            public int Starts;
+
+            public StartCounter(Game game) : base(game, PlayerIndex.One)
+            {
+            }
+
+            public override void StartPressed()
+            {
+                Starts++;
+            }
+        }
+
+        [Fact]
+        public void StartRunsOncePerPushWhetherOrNotAPlayerIsBeingChosen()
+        {
+            StartCounter screen = new StartCounter(fixture.Game);
+            foreach (bool selected in new[] { false, true })
+            {
+                StaticVariables.PlayerSelected = selected;
+                screen.Starts = 0;
+                GameFixture.Hold();
+                screen.Update();
+                GameFixture.Hold(Keys.Enter);
+                screen.Update();
+                GameFixture.Hold();
+                Assert.Equal(1, screen.Starts);
+            }
+        }
+
         [Fact]
         public void TheDPadHoldsWhileHeld()
         {

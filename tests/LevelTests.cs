@@ -5,6 +5,7 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Storage;
 using EnumeratorCollection;
 using ScreenHandler.ScreenEngine;
+using SegmentEngine.GameEngine;
 using Xunit;
 
 namespace Ripple.Tests
@@ -114,7 +115,10 @@ namespace Ripple.Tests
                 enemies[1].BeenShot = true;
                 level.Scene.AddRange(enemies);
 
-                GameFixture.Hold(Keys.Space);
+                // The ship moves a little, so it leaves a trail.
+                GameFixture.Hold(Keys.Space, Keys.D);
+                Update(level, 0.001);
+                GameFixture.Hold(Keys.D);
                 Update(level, 0.001);
                 GameFixture.Hold();
                 for (int i = 0; i < 60; i++)
@@ -128,6 +132,10 @@ namespace Ripple.Tests
                 Assert.Equal(new[] { 1, 2 }, enemies.Take(2).Select(enemy => enemy.Multiplier).OrderBy(m => m));
                 Assert.Equal(StaticVariables.TrackoidPoints * 3, level.PlayerScore);
                 Assert.True(ship.IsAlive);
+                // Two explosions and a trail, and each particle is in the scene once.
+                Assert.Equal(2 * StaticVariables.NumberOfParticlesExplosion + 2 * StaticVariables.NumberOfParticlesTrail,
+                    level.Scene.OfType<Particle>().Distinct().Count());
+                Assert.Equal(level.Scene.Count, level.Scene.Distinct().Count());
             }
             finally
             {
@@ -200,6 +208,17 @@ namespace Ripple.Tests
             HighScores.LoadHighScoresFile();
             Assert.Equal(new[] { "AAA", "BBB", "CCC", "baa", "DDD" }, StaticVariables.HighScores.PlayerName);
             Assert.Equal(new[] { 200500, 187000, 113300, 100000, 95100 }, StaticVariables.HighScores.Score);
+
+            // A ten-digit score, and a stored negative one whose minus sign has no shape and leaves a gap.
+            HighScores.SaveHighScoresFile("big", 1234567890);
+            string path = System.IO.Path.Combine(fixture.Storage, StaticVariables.ContainerName, StaticVariables.HighScoresPath);
+            System.IO.File.WriteAllText(path, System.IO.File.ReadAllText(path).Replace("<int>100000</int>", "<int>-5</int>"));
+            HighScoreScreen table = new HighScoreScreen(fixture.Game.Clock);
+            table.Update(fixture.Game.Clock.TotalGameTime, fixture.Game.Clock.ElapsedGameTime);
+            Number[] shown = table.Scene.OfType<Number>().ToArray();
+            Assert.Equal(10, shown[0].GetDigits.Count);
+            Assert.Empty(shown[4].GetDigits[0].GetSegments);
+            Assert.NotEmpty(shown[4].GetDigits[1].GetSegments);
         }
     }
 }

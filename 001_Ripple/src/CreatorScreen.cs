@@ -468,6 +468,13 @@ namespace Ripple
                                         // index of the matching marker.
                                         count++;
                             }
+
+                        // An empty second end repeats the first, so a point left without its pair
+                        // saves as an equal pair, which builds no segment, not a line to marker 0.
+                        if ( ( i % 2 == 1 ) && ( linePoints[ i ] == Vector2.Zero ) )
+                            {
+                                savedPointsArray[ i ] = savedPointsArray[ i - 1 ];
+                            }
                     }
 
                 // Check that the line points have values

@@ -101,7 +101,7 @@ namespace Ripple
                     (item as RippleWave).Draw();
                 }
             }
-            // Particles are drawn from their pools: the scene can hold the same one more than once.
+            // Particles are drawn from their pools, which also hold those the scene's cap kept out.
             foreach (SceneItem particle in Explosion.Concat(Trail))
             {
                 (particle as Particle).Draw(ShapeParticles);

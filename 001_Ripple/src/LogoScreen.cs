@@ -164,10 +164,10 @@ namespace Ripple
                 scale = (float)((time.TotalSeconds - endTime.TotalSeconds) / lifetime.TotalSeconds);
             }
 
-            // The finish test compares against twice endTime itself, not the start plus two
-            // lifetimes. Once it passes, the words are left transparent and the title screen
-            // loader is requested.
-            if (time.TotalSeconds >= endTime.TotalSeconds * 2)
+            // The screen finishes one lifetime after endTime, the start plus two lifetimes, when
+            // scale is back at 1. Once it passes, the words are left transparent and the title
+            // screen loader is requested.
+            if (time.TotalSeconds >= endTime.TotalSeconds + lifetime.TotalSeconds)
             {
                 color = startColor;
                 IsFinished = true;

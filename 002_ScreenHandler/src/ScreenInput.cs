@@ -201,7 +201,8 @@ namespace ScreenHandler
                 // Until a player is chosen, all four pads are polled for Start. The last pad in
                 // the loop that pressed Start in this frame wins, and StartPressed runs once for
                 // each such pad.
-                if (StaticVariables.PlayerSelected == false)
+                bool choosing = StaticVariables.PlayerSelected == false;
+                if (choosing)
                 {
                     for (int i = 0; i < 4; i++)
                         if (XInputHelper.GamePads[(PlayerIndex)i].StartPressed == true)
@@ -225,9 +226,9 @@ namespace ScreenHandler
                 {
                     ControllerDisconnect();
                 }
-                // The selection loop above has already called StartPressed on the frame a player
-                // is chosen. This check fires it again for that same pad.
-                if (XInputHelper.GamePads[playerIndex].StartPressed == true)
+                // While a player was being chosen, the selection loop above has already called
+                // StartPressed for this frame's press.
+                if (!choosing && XInputHelper.GamePads[playerIndex].StartPressed == true)
                 {
                     StartPressed();
                 }

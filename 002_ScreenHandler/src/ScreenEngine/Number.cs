@@ -20,7 +20,8 @@ namespace ScreenHandler.ScreenEngine
         string strNumber;
         bool small;
         /// <summary>
-        /// Each digit has its own pool, pre-built once. Pool size caps a number at 9 characters.
+        /// Each digit has its own pool, pre-built once, with a place for each of the 11 characters
+        /// of the longest int, such as -2147483648. Any other character takes a blank.
         /// </summary>
         Digit[] zero;
         Digit[] one;
@@ -32,6 +33,7 @@ namespace ScreenHandler.ScreenEngine
         Digit[] seven;
         Digit[] eight;
         Digit[] nine;
+        Digit[] blank;
 
         //Accessors
         #region Accessors
@@ -63,76 +65,83 @@ namespace ScreenHandler.ScreenEngine
             small = p_small;
             horizontalOffset = new Vector2(25, 0);
 
-            // Nine copies per digit let every position show the same digit at once, for example
-            // "999999999".
-            zero = new Digit[9];
+            // A copy per place lets every position show the same digit at once, for example
+            // "99999999999".
+            zero = new Digit[11];
             for (int i = 0; i < zero.Length; i++)
             {
                 zero[i] = new Digit(where, iSpeedScaler, device, effect, vertexDec);
                 zero[i].DigitZero(p_small);
             }
 
-            one = new Digit[9];
+            one = new Digit[11];
             for (int i = 0; i < one.Length; i++)
             {
                 one[i] = new Digit(where, iSpeedScaler, device, effect, vertexDec);
                 one[i].DigitOne(p_small);
             }
 
-            two = new Digit[9];
+            two = new Digit[11];
             for (int i = 0; i < two.Length; i++)
             {
                 two[i] = new Digit(where, iSpeedScaler, device, effect, vertexDec);
                 two[i].DigitTwo(p_small);
             }
 
-            three = new Digit[9];
+            three = new Digit[11];
             for (int i = 0; i < three.Length; i++)
             {
                 three[i] = new Digit(where, iSpeedScaler, device, effect, vertexDec);
                 three[i].DigitThree(p_small);
             }
 
-            four = new Digit[9];
+            four = new Digit[11];
             for (int i = 0; i < four.Length; i++)
             {
                 four[i] = new Digit(where, iSpeedScaler, device, effect, vertexDec);
                 four[i].DigitFour(p_small);
             }
 
-            five = new Digit[9];
+            five = new Digit[11];
             for (int i = 0; i < five.Length; i++)
             {
                 five[i] = new Digit(where, iSpeedScaler, device, effect, vertexDec);
                 five[i].DigitFive(p_small);
             }
 
-            six = new Digit[9];
+            six = new Digit[11];
             for (int i = 0; i < six.Length; i++)
             {
                 six[i] = new Digit(where, iSpeedScaler, device, effect, vertexDec);
                 six[i].DigitSix(p_small);
             }
 
-            seven = new Digit[9];
+            seven = new Digit[11];
             for (int i = 0; i < seven.Length; i++)
             {
                 seven[i] = new Digit(where, iSpeedScaler, device, effect, vertexDec);
                 seven[i].DigitSeven(p_small);
             }
 
-            eight = new Digit[9];
+            eight = new Digit[11];
             for (int i = 0; i < eight.Length; i++)
             {
                 eight[i] = new Digit(where, iSpeedScaler, device, effect, vertexDec);
                 eight[i].DigitEight(p_small);
             }
 
-            nine = new Digit[9];
+            nine = new Digit[11];
             for (int i = 0; i < nine.Length; i++)
             {
                 nine[i] = new Digit(where, iSpeedScaler, device, effect, vertexDec);
                 nine[i].DigitNine(p_small);
+            }
+
+            // A blank has no segments, so a character that is not a digit leaves a gap, as in Word.
+            blank = new Digit[11];
+            for (int i = 0; i < blank.Length; i++)
+            {
+                blank[i] = new Digit(where, iSpeedScaler, device, effect, vertexDec);
             }
         }
         public override void Update(GameTime p_gatTimer)
@@ -148,8 +157,8 @@ namespace ScreenHandler.ScreenEngine
             GetSegments.Clear();
             foreach (char c in strNumber)
             {
-                // Only 0–9 are matched. Any other character adds no digit, which makes digits[j]
-                // fail or point at the wrong entry. More than 9 characters overruns the pools.
+                // Only 0–9 have shapes. Any other character, such as a minus sign, adds a blank, so
+                // digits[j] is always the entry for character j.
                 switch (c.ToString().ToUpper())
                 {
                     case "0":
@@ -181,6 +190,9 @@ namespace ScreenHandler.ScreenEngine
                         break;
                     case "9":
                         digits.Add(nine[j]);
+                        break;
+                    default:
+                        digits.Add(blank[j]);
                         break;
                 }
                 // Digit j is offset by (a − j) × 25 to the left. For "123" at X=100, the X

@@ -77,13 +77,13 @@ namespace ScreenHandler.ScreenEngine
         public void CreateExplosion(Entity entity, int numParticles)
         {
             Explosion.AddExplosion(entity.Position, numParticles);
-            // Every particle in the pool is offered again, not only the new ones, so Scene may
-            // receive the same particle more than once across calls.
+            // Every particle in the pool is offered, so one the cap kept out gets in later; one
+            // already in Scene is not added again.
             foreach (Particle particle in Explosion)
             {
                 // The check runs before each add, so Scene can reach 751 items at most through
                 // this path.
-                if (Scene.Count <= 750)
+                if (Scene.Count <= 750 && !Scene.Contains(particle))
                     Scene.Add(particle);
             }
 
@@ -97,7 +97,7 @@ namespace ScreenHandler.ScreenEngine
             Explosion.AddExplosion(position, numParticles);
             foreach (Particle particle in Explosion)
             {
-                if (Scene.Count <= 750)
+                if (Scene.Count <= 750 && !Scene.Contains(particle))
                     Scene.Add(particle);
             }
         }
@@ -106,10 +106,11 @@ namespace ScreenHandler.ScreenEngine
         {
             Trail.AddShipTrail(position, direction, numParticles);
             // Trail particles are added with no cap, so a long trail can push Scene past 750
-            // items.
+            // items; each is added once.
             foreach (Particle particle in Trail)
             {
-                Scene.Add(particle);
+                if (!Scene.Contains(particle))
+                    Scene.Add(particle);
             }
         }
 

@@ -1344,7 +1344,7 @@ namespace ScreenHandler.ScreenEngine
 
       word.AddSegment(rightBottomDiagonal);
 
-      rightVertical.Vertex1 = new Vector2(tiePoints[12, 0], tiePoints[12, 1]);
+      rightVertical.Vertex1 = new Vector2(tiePoints[11, 0], tiePoints[11, 1]);
       rightVertical.Vertex2 = new Vector2(tiePoints[8, 0], tiePoints[8, 1]);
 
       // Added to set originals referring to when GameInput is not used
