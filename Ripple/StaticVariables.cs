@@ -111,13 +111,11 @@ namespace Ripple
         /// </summary>
         private static TimeSpan rippleLag = new TimeSpan(0, 0, 1);
 
-        public static bool PlayerDetermined
+        public static bool PlayerSelected
         {
             get { return playerSelected; }
             set { playerSelected = value; }
         }
-
-        public static bool PlayerSelected { get { return playerSelected; } set { playerSelected = value; } }
 
         public static int MaximumRippleCount
         {

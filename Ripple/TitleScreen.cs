@@ -159,7 +159,7 @@ namespace Ripple
             // Start the soundtrack:
             menuMusic = Sound.Play(EnumeratorCollection.Sounds.iMenuLoop);
             // The player must be determined again each time the title screen is created.
-            StaticVariables.PlayerDetermined = false;
+            StaticVariables.PlayerSelected = false;
         }
 
         #endregion
