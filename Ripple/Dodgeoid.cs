@@ -104,21 +104,21 @@ namespace Ripple
             Cx = Ax + sq * (float)Math.Cos(T);
             Cy = Ay + sq * (float)Math.Sin(T);
 
-            float Dt = Cx - this.Position.X;
-            float Dm = Cy - this.Position.Y;
+            float Dx = Cx - this.Position.X;
+            float Dy = Cy - this.Position.Y;
 
             // Mirror of candidate C through this enemy's position: B minus (C minus B).
-            float Et = Bx - Dt;
-            float Em = By - Dm;
+            float Ex = Bx - Dx;
+            float Ey = By - Dy;
 
             float Distance1 = Vector2.Distance(new Vector2(Cx, Cy), new Vector2(Ax, Ay));
-            float Distance2 = Vector2.Distance(new Vector2(Et, Em), new Vector2(Ax, Ay));
+            float Distance2 = Vector2.Distance(new Vector2(Ex, Ey), new Vector2(Ax, Ay));
 
             // Keeps whichever candidate lies farther from the bullet.
             if (Distance2 > Distance1)
             {
-                Cx = Et;
-                Cy = Em;
+                Cx = Ex;
+                Cy = Ey;
             }
 
             // A throwaway SceneItem carries the target point, because Track takes a SceneItem

@@ -148,9 +148,9 @@ namespace ScreenHandler.ScreenEngine
         {
             //This updates the positions of the segments, we use integers to figure out what position we are in.
             int j = 0;
-            // a is half the character count, used to centre the row on Position. For example,
-            // "123" gives 1.5.
-            float a = (float)strNumber.Length / 2;
+            // middle is half the character count, used to centre the row on Position. For
+            // example, "123" gives 1.5.
+            float middle = (float)strNumber.Length / 2;
             // Both lists are rebuilt every frame, so a changed NumberToDisplay takes effect on the
             // next Update.
             digits.Clear();
@@ -195,9 +195,9 @@ namespace ScreenHandler.ScreenEngine
                         digits.Add(blank[j]);
                         break;
                 }
-                // Digit j is offset by (a − j) × 25 to the left. For "123" at X=100, the X
+                // Digit j is offset by (middle − j) × 25 to the left. For "123" at X=100, the X
                 // positions are 62.5, 87.5 and 112.5.
-                digits[j].Position = Position - ((a - j) * horizontalOffset);
+                digits[j].Position = Position - ((middle - j) * horizontalOffset);
                 foreach (Segment item in digits[j].GetSegments)
                 {
                     item.Color = Color;

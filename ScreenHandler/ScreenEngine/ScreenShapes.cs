@@ -9,7 +9,7 @@ namespace ScreenHandler.ScreenEngine
   // of appropriate size for the screen
   public static class ScreenShapes
   {
-    // Player ticon
+    // Player icon
     public static void BuildPlayer(Entity player, GraphicsDeviceManager graphicsDevice, BasicEffect basicEffect, VertexDeclaration vecDec)
     {
       Segment segment1 = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
@@ -238,29 +238,29 @@ namespace ScreenHandler.ScreenEngine
     // Scales x positions to be relative to the size of the screen
     private static float ScaleX(float fX, bool small, int screenHeight)
     {
-      int z = 1;
+      int divisor = 1;
       float seven_point_five_height = screenHeight / 0.75f;
 
       if (small == true)
       {
-        z = 2;
+        divisor = 2;
       }
 
-      // z is 1 or 2, so the result is always fX or fX / 2.
-      return (fX / z);
+      // divisor is 1 or 2, so the result is always fX or fX / 2.
+      return (fX / divisor);
     }
 
     // Scales y positions to be relative to the size of the screen
     private static float ScaleY(float fY, bool small, int screenHeight)
     {
-      int z = 1;
+      int divisor = 1;
 
       if (small == true)
       {
-        z = 2;
+        divisor = 2;
       }
 
-      return (fY / z);
+      return (fY / divisor);
     }
 
     // Gets the position of the vectors from the X and the Y variables. This

@@ -133,11 +133,11 @@ namespace ScreenHandler.ScreenEngine
                 // Letter segments are built around the origin and shifted here into screen space.
                 // The offset is added in place, so the word and the letter share these segment
                 // objects.
-                foreach (var p_segment in letter[index].GetSegments)
+                foreach (var segment in letter[index].GetSegments)
                 {
-                    p_segment.Vertex1 += letter[index].Position;
-                    p_segment.Vertex2 += letter[index].Position;
-                    AddSegment(p_segment);
+                    segment.Vertex1 += letter[index].Position;
+                    segment.Vertex2 += letter[index].Position;
+                    AddSegment(segment);
                 }
 
                 // Every letter is marked alive, including blank ones for unmatched characters.
