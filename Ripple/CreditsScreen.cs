@@ -117,7 +117,7 @@ namespace Ripple
             {
                 if (item is Word)
                 {
-                    (item as SceneItem).Update(gameTime);
+                    item.Update(gameTime);
                 }
             }
             base.Update();

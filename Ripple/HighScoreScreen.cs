@@ -196,12 +196,12 @@ namespace Ripple
             {
                 if (item is Word)
                 {
-                    (item as SceneItem).Update(gameTime);
+                    item.Update(gameTime);
                 }
                 // Number items get the same stored GameTime as Word items.
                 if (item is Number)
                 {
-                    (item as SceneItem).Update(gameTime);
+                    item.Update(gameTime);
                 }
             }
             base.Update();

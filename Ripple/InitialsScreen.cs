@@ -560,9 +560,9 @@ namespace Ripple
                 // The name is the first character of each selected Word, always three letters. For
                 // example, counters 0, 1 and 2 give "abc". Each array index maps straight to a
                 // letter, so the arrays must stay in a-to-z order.
-                playerName = leftInitial[leftInitialCounter].GetLetters[0].Character.ToString() +
-                             middleInitial[middleInitialCounter].GetLetters[0].Character.ToString() +
-                             rightInitial[rightInitialCounter].GetLetters[0].Character.ToString();
+                playerName = leftInitial[leftInitialCounter].GetLetters[0].Character +
+                             middleInitial[middleInitialCounter].GetLetters[0].Character +
+                             rightInitial[rightInitialCounter].GetLetters[0].Character;
 
                 score = playerScore;
 

@@ -115,7 +115,7 @@ namespace Ripple
 
             // Deleted once the radius passes 89% of the screen diagonal, or once the lifespan in
             // seconds has passed.
-            if (radius > Vector2.Distance(Vector2.Zero, new Vector2((float)Ripple.ScreenWidth * .89f, (float)Ripple.ScreenHeight * .89f)) || (p_gatTimer.TotalGameTime.Subtract(TimeCreated)).TotalSeconds > StaticVariables.RippleLifeSpan)
+            if (radius > Vector2.Distance(Vector2.Zero, new Vector2(Ripple.ScreenWidth * .89f, Ripple.ScreenHeight * .89f)) || (p_gatTimer.TotalGameTime.Subtract(TimeCreated)).TotalSeconds > StaticVariables.RippleLifeSpan)
             {
                 //destroy it once it has expired
                 this.Delete = true;

@@ -16,7 +16,7 @@ namespace ScreenHandler.ScreenEngine
       Segment segment2 = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       Segment segment3 = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
 
-      float screenHeight = (float)graphicsDevice.PreferredBackBufferHeight;
+      int screenHeight = graphicsDevice.PreferredBackBufferHeight;
 
       float[,] tiePoints = new float[3, 2];  // 3 points for a triangle
 
@@ -24,8 +24,8 @@ namespace ScreenHandler.ScreenEngine
       tiePoints[0, 0] = 0;
       // The triangle has one point at y = -5 on the centre line and two base points at (-5, 5) and
       // (5, 5). The shape is centred on x = 0 and spans 10 units in each direction.
-      tiePoints[0, 1] = -ScaleY((float)5, false, (int)screenHeight);
-      tiePoints[1, 0] = -ScaleX((float)5, false, (int)screenHeight);
+      tiePoints[0, 1] = -ScaleY(5f, false, screenHeight);
+      tiePoints[1, 0] = -ScaleX(5f, false, screenHeight);
       // The base points are mirror images of the apex and of each other, so changing one value
       // reshapes the triangle symmetrically.
       tiePoints[1, 1] = -tiePoints[0, 1];
@@ -74,8 +74,8 @@ namespace ScreenHandler.ScreenEngine
       BoundarySegment boundary3 = new BoundarySegment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       BoundarySegment boundary4 = new BoundarySegment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
 
-      float screenWidth = (float)graphicsDevice.PreferredBackBufferWidth;
-      float screenHeight = (float)graphicsDevice.PreferredBackBufferHeight;
+      float screenWidth = graphicsDevice.PreferredBackBufferWidth;
+      float screenHeight = graphicsDevice.PreferredBackBufferHeight;
 
       float[,] tiePoints = new float[4, 2];  // 4 points for the corners
 
@@ -146,8 +146,8 @@ namespace ScreenHandler.ScreenEngine
     {
       Segment segment1 = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
 
-      float screenWidth = (float)graphicsDevice.PreferredBackBufferWidth;
-      float screenHeight = (float)graphicsDevice.PreferredBackBufferHeight;
+      float screenWidth = graphicsDevice.PreferredBackBufferWidth;
+      int screenHeight = graphicsDevice.PreferredBackBufferHeight;
 
       float[,] tiePoints = new float[2, 2];  // 2 points for a line
 
@@ -155,8 +155,8 @@ namespace ScreenHandler.ScreenEngine
       // in y than in x, so it slants rather than standing straight.
       tiePoints[0, 0] = 0;
       tiePoints[0, 1] = tiePoints[0, 0];
-      tiePoints[1, 0] = -ScaleX((float)1.2, false, (int)screenHeight);
-      tiePoints[1, 1] = tiePoints[0, 1] + ScaleY((float)4.8, false, (int)screenHeight);
+      tiePoints[1, 0] = -ScaleX(1.2f, false, screenHeight);
+      tiePoints[1, 1] = tiePoints[0, 1] + ScaleY(4.8f, false, screenHeight);
 
       segment1.Vertex1 = new Vector2(tiePoints[0, 0], tiePoints[0, 1]);
       segment1.Vertex2 = new Vector2(tiePoints[1, 0], tiePoints[1, 1]);
@@ -181,21 +181,21 @@ namespace ScreenHandler.ScreenEngine
       // corners (±5, ±5). Joining the pairs gives four lines through the origin, each reaching 5
       // units from the centre.
       tiePoints[0, 0] = 0;
-      tiePoints[0, 1] = -ScaleY((float)5, false, (int)graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[0, 1] = -ScaleY(5f, false, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[1, 0] = 0;
-      tiePoints[1, 1] = ScaleY((float)5, false, (int)graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[2, 0] = -ScaleX((float)5, false, (int)graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[1, 1] = ScaleY(5f, false, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[2, 0] = -ScaleX(5f, false, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[2, 1] = 0;
-      tiePoints[3, 0] = ScaleX((float)5, false, (int)graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[3, 0] = ScaleX(5f, false, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[3, 1] = 0;
-      tiePoints[4, 0] = -ScaleX((float)5, false, (int)graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[4, 1] = -ScaleY((float)5, false, (int)graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[5, 0] = ScaleX((float)5, false, (int)graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[5, 1] = ScaleY((float)5, false, (int)graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[6, 0] = -ScaleX((float)5, false, (int)graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[6, 1] = ScaleY((float)5, false, (int)graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[7, 0] = ScaleX((float)5, false, (int)graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[7, 1] = -ScaleY((float)5, false, (int)graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[4, 0] = -ScaleX(5f, false, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[4, 1] = -ScaleY(5f, false, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[5, 0] = ScaleX(5f, false, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[5, 1] = ScaleY(5f, false, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[6, 0] = -ScaleX(5f, false, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[6, 1] = ScaleY(5f, false, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[7, 0] = ScaleX(5f, false, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[7, 1] = -ScaleY(5f, false, graphicsDevice.PreferredBackBufferHeight);
 
       // Set up the points that the segments will join
       horizontal1.Vertex1 = new Vector2(tiePoints[0, 0], tiePoints[0, 1]);
@@ -270,10 +270,10 @@ namespace ScreenHandler.ScreenEngine
     {
       float[,] tiePoints = new float[13, 2];  // 13 points each containing an X and a Y
 
-      tiePoints[0, 0] = -ScaleX((float)7.5, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[0, 1] = -ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[0, 0] = -ScaleX(7.5f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[0, 1] = -ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[1, 0] = tiePoints[0, 0];
-      tiePoints[1, 1] = -ScaleY((float)5, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[1, 1] = -ScaleY(5f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[2, 0] = tiePoints[0, 0];
       tiePoints[2, 1] = 0;
       tiePoints[3, 0] = tiePoints[0, 0];
@@ -284,7 +284,7 @@ namespace ScreenHandler.ScreenEngine
       tiePoints[4, 1] = -tiePoints[0, 1];
       // The middle column has no points at ±5. Letters can therefore only join its three points: 5
       // at the lowest y, 6 at the centre and 7 at the highest y.
-      tiePoints[5, 0] = (float)0;
+      tiePoints[5, 0] = 0f;
       tiePoints[5, 1] = tiePoints[0, 1];
       tiePoints[6, 0] = tiePoints[5, 0];
       tiePoints[6, 1] = tiePoints[2, 1];
@@ -1531,8 +1531,8 @@ namespace ScreenHandler.ScreenEngine
       Segment rightVertical = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       Segment bottomHorizontal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       // Get height and width of screen and scale them down if the mini version of the digit is needed
-      float screenWidth = (float)graphicsDevice.PreferredBackBufferHeight, 
-        screenHeight = (float)graphicsDevice.PreferredBackBufferHeight;
+      float screenWidth = graphicsDevice.PreferredBackBufferHeight, 
+        screenHeight = graphicsDevice.PreferredBackBufferHeight;
 
       // There are six points for the digit grid, each holding an x and a y.
       float[,] tiePoints = new float[6, 2];
@@ -1545,18 +1545,18 @@ namespace ScreenHandler.ScreenEngine
       }
 
       // Set up the points of the segment
-      tiePoints[0, 0] = -ScaleX((float)7.5, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[0, 1] = -ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[0, 0] = -ScaleX(7.5f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[0, 1] = -ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[1, 0] = tiePoints[0, 0];
-      tiePoints[1, 1] = tiePoints[0, 1] + ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[1, 1] = tiePoints[0, 1] + ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[2, 0] = tiePoints[0, 0];
-      tiePoints[2, 1] = tiePoints[0, 1] + ScaleY((float)20, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[3, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[2, 1] = tiePoints[0, 1] + ScaleY(20f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[3, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[3, 1] = tiePoints[0, 1];
-      tiePoints[4, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[4, 1] = tiePoints[0, 1] + ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[5, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[5, 1] = tiePoints[0, 1] + ScaleY((float)20, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[4, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[4, 1] = tiePoints[0, 1] + ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[5, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[5, 1] = tiePoints[0, 1] + ScaleY(20f, small, graphicsDevice.PreferredBackBufferHeight);
 
       topHorizontal.Vertex1 = new Vector2(tiePoints[0, 0], tiePoints[0, 1]);
       topHorizontal.Vertex2 = new Vector2(tiePoints[3, 0], tiePoints[3, 1]);
@@ -1600,8 +1600,8 @@ namespace ScreenHandler.ScreenEngine
       Segment rightVertical = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
 
       // Get height and width of screen and scale them down if the mini version of the digit is needed
-      float screenWidth = (float)graphicsDevice.PreferredBackBufferHeight,
-        screenHeight = (float)graphicsDevice.PreferredBackBufferHeight;
+      float screenWidth = graphicsDevice.PreferredBackBufferHeight,
+        screenHeight = graphicsDevice.PreferredBackBufferHeight;
 
       float[,] tiePoints = new float[6, 2];
 
@@ -1613,18 +1613,18 @@ namespace ScreenHandler.ScreenEngine
       }
 
       // Set up the points of the segment
-      tiePoints[0, 0] = -ScaleX((float)7.5, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[0, 1] = -ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[0, 0] = -ScaleX(7.5f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[0, 1] = -ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[1, 0] = tiePoints[0, 0];
-      tiePoints[1, 1] = tiePoints[0, 1] + ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[1, 1] = tiePoints[0, 1] + ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[2, 0] = tiePoints[0, 0];
-      tiePoints[2, 1] = tiePoints[0, 1] + ScaleY((float)20, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[3, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[2, 1] = tiePoints[0, 1] + ScaleY(20f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[3, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[3, 1] = tiePoints[0, 1];
-      tiePoints[4, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[4, 1] = tiePoints[0, 1] + ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[5, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[5, 1] = tiePoints[0, 1] + ScaleY((float)20, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[4, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[4, 1] = tiePoints[0, 1] + ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[5, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[5, 1] = tiePoints[0, 1] + ScaleY(20f, small, graphicsDevice.PreferredBackBufferHeight);
 
       rightVertical.Vertex1 = new Vector2(tiePoints[3, 0], tiePoints[3, 1]);
       rightVertical.Vertex2 = new Vector2(tiePoints[5, 0], tiePoints[5, 1]);
@@ -1645,8 +1645,8 @@ namespace ScreenHandler.ScreenEngine
       Segment bottomHorizontal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
 
       // Get height and width of screen and scale them down if the mini version of the digit is needed
-      float screenWidth = (float)graphicsDevice.PreferredBackBufferHeight,
-        screenHeight = (float)graphicsDevice.PreferredBackBufferHeight;
+      float screenWidth = graphicsDevice.PreferredBackBufferHeight,
+        screenHeight = graphicsDevice.PreferredBackBufferHeight;
 
       float[,] tiePoints = new float[6, 2];
 
@@ -1658,18 +1658,18 @@ namespace ScreenHandler.ScreenEngine
       }
 
       // Set up the points of the segment
-      tiePoints[0, 0] = -ScaleX((float)7.5, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[0, 1] = -ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[0, 0] = -ScaleX(7.5f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[0, 1] = -ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[1, 0] = tiePoints[0, 0];
-      tiePoints[1, 1] = tiePoints[0, 1] + ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[1, 1] = tiePoints[0, 1] + ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[2, 0] = tiePoints[0, 0];
-      tiePoints[2, 1] = tiePoints[0, 1] + ScaleY((float)20, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[3, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[2, 1] = tiePoints[0, 1] + ScaleY(20f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[3, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[3, 1] = tiePoints[0, 1];
-      tiePoints[4, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[4, 1] = tiePoints[0, 1] + ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[5, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[5, 1] = tiePoints[0, 1] + ScaleY((float)20, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[4, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[4, 1] = tiePoints[0, 1] + ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[5, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[5, 1] = tiePoints[0, 1] + ScaleY(20f, small, graphicsDevice.PreferredBackBufferHeight);
 
       topHorizontal.Vertex1 = new Vector2(tiePoints[0, 0], tiePoints[0, 1]);
       topHorizontal.Vertex2 = new Vector2(tiePoints[3, 0], tiePoints[3, 1]);
@@ -1726,8 +1726,8 @@ namespace ScreenHandler.ScreenEngine
       Segment bottomHorizontal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
 
       // Get height and width of screen and scale them down if the mini version of the digit is needed
-      float screenWidth = (float)graphicsDevice.PreferredBackBufferHeight,
-        screenHeight = (float)graphicsDevice.PreferredBackBufferHeight;
+      float screenWidth = graphicsDevice.PreferredBackBufferHeight,
+        screenHeight = graphicsDevice.PreferredBackBufferHeight;
 
       float[,] tiePoints = new float[6, 2];
 
@@ -1739,18 +1739,18 @@ namespace ScreenHandler.ScreenEngine
       }
 
       // Set up the points of the segment
-      tiePoints[0, 0] = -ScaleX((float)7.5, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[0, 1] = -ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[0, 0] = -ScaleX(7.5f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[0, 1] = -ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[1, 0] = tiePoints[0, 0];
-      tiePoints[1, 1] = tiePoints[0, 1] + ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[1, 1] = tiePoints[0, 1] + ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[2, 0] = tiePoints[0, 0];
-      tiePoints[2, 1] = tiePoints[0, 1] + ScaleY((float)20, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[3, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[2, 1] = tiePoints[0, 1] + ScaleY(20f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[3, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[3, 1] = tiePoints[0, 1];
-      tiePoints[4, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[4, 1] = tiePoints[0, 1] + ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[5, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[5, 1] = tiePoints[0, 1] + ScaleY((float)20, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[4, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[4, 1] = tiePoints[0, 1] + ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[5, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[5, 1] = tiePoints[0, 1] + ScaleY(20f, small, graphicsDevice.PreferredBackBufferHeight);
 
       topHorizontal.Vertex1 = new Vector2(tiePoints[0, 0], tiePoints[0, 1]);
       topHorizontal.Vertex2 = new Vector2(tiePoints[3, 0], tiePoints[3, 1]);
@@ -1805,8 +1805,8 @@ namespace ScreenHandler.ScreenEngine
       Segment middleHorizontal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
 
       // Get height and width of screen and scale them down if the mini version of the digit is needed
-      float screenWidth = (float)graphicsDevice.PreferredBackBufferHeight,
-        screenHeight = (float)graphicsDevice.PreferredBackBufferHeight;
+      float screenWidth = graphicsDevice.PreferredBackBufferHeight,
+        screenHeight = graphicsDevice.PreferredBackBufferHeight;
 
       float[,] tiePoints = new float[6, 2];
 
@@ -1818,18 +1818,18 @@ namespace ScreenHandler.ScreenEngine
       }
 
       // Set up the points of the segment
-      tiePoints[0, 0] = -ScaleX((float)7.5, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[0, 1] = -ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[0, 0] = -ScaleX(7.5f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[0, 1] = -ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[1, 0] = tiePoints[0, 0];
-      tiePoints[1, 1] = tiePoints[0, 1] + ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[1, 1] = tiePoints[0, 1] + ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[2, 0] = tiePoints[0, 0];
-      tiePoints[2, 1] = tiePoints[0, 1] + ScaleY((float)20, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[3, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[2, 1] = tiePoints[0, 1] + ScaleY(20f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[3, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[3, 1] = tiePoints[0, 1];
-      tiePoints[4, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[4, 1] = tiePoints[0, 1] + ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[5, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[5, 1] = tiePoints[0, 1] + ScaleY((float)20, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[4, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[4, 1] = tiePoints[0, 1] + ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[5, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[5, 1] = tiePoints[0, 1] + ScaleY(20f, small, graphicsDevice.PreferredBackBufferHeight);
 
       topLeftVertical.Vertex1 = new Vector2(tiePoints[0, 0], tiePoints[0, 1]);
       topLeftVertical.Vertex2 = new Vector2(tiePoints[1, 0], tiePoints[1, 1]);
@@ -1868,8 +1868,8 @@ namespace ScreenHandler.ScreenEngine
       Segment bottomHorizontal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
 
       // Get height and width of screen and scale them down if the mini version of the digit is needed
-      float screenWidth = (float)graphicsDevice.PreferredBackBufferHeight,
-        screenHeight = (float)graphicsDevice.PreferredBackBufferHeight;
+      float screenWidth = graphicsDevice.PreferredBackBufferHeight,
+        screenHeight = graphicsDevice.PreferredBackBufferHeight;
 
       float[,] tiePoints = new float[6, 2];
 
@@ -1881,18 +1881,18 @@ namespace ScreenHandler.ScreenEngine
       }
 
       // Set up the points of the segment
-      tiePoints[0, 0] = -ScaleX((float)7.5, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[0, 1] = -ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[0, 0] = -ScaleX(7.5f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[0, 1] = -ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[1, 0] = tiePoints[0, 0];
-      tiePoints[1, 1] = tiePoints[0, 1] + ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[1, 1] = tiePoints[0, 1] + ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[2, 0] = tiePoints[0, 0];
-      tiePoints[2, 1] = tiePoints[0, 1] + ScaleY((float)20, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[3, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[2, 1] = tiePoints[0, 1] + ScaleY(20f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[3, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[3, 1] = tiePoints[0, 1];
-      tiePoints[4, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[4, 1] = tiePoints[0, 1] + ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[5, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[5, 1] = tiePoints[0, 1] + ScaleY((float)20, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[4, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[4, 1] = tiePoints[0, 1] + ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[5, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[5, 1] = tiePoints[0, 1] + ScaleY(20f, small, graphicsDevice.PreferredBackBufferHeight);
 
       topHorizontal.Vertex1 = new Vector2(tiePoints[0, 0], tiePoints[0, 1]);
       topHorizontal.Vertex2 = new Vector2(tiePoints[3, 0], tiePoints[3, 1]);
@@ -1947,8 +1947,8 @@ namespace ScreenHandler.ScreenEngine
       Segment bottomHorizontal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       Segment middleHorizontal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       // Get height and width of screen and scale them down if the mini version of the digit is needed
-      float screenWidth = (float)graphicsDevice.PreferredBackBufferHeight,
-        screenHeight = (float)graphicsDevice.PreferredBackBufferHeight;
+      float screenWidth = graphicsDevice.PreferredBackBufferHeight,
+        screenHeight = graphicsDevice.PreferredBackBufferHeight;
 
       float[,] tiePoints = new float[6, 2];
 
@@ -1960,18 +1960,18 @@ namespace ScreenHandler.ScreenEngine
       }
 
       // Set up the points of the segment
-      tiePoints[0, 0] = -ScaleX((float)7.5, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[0, 1] = -ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[0, 0] = -ScaleX(7.5f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[0, 1] = -ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[1, 0] = tiePoints[0, 0];
-      tiePoints[1, 1] = tiePoints[0, 1] + ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[1, 1] = tiePoints[0, 1] + ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[2, 0] = tiePoints[0, 0];
-      tiePoints[2, 1] = tiePoints[0, 1] + ScaleY((float)20, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[3, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[2, 1] = tiePoints[0, 1] + ScaleY(20f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[3, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[3, 1] = tiePoints[0, 1];
-      tiePoints[4, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[4, 1] = tiePoints[0, 1] + ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[5, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[5, 1] = tiePoints[0, 1] + ScaleY((float)20, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[4, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[4, 1] = tiePoints[0, 1] + ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[5, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[5, 1] = tiePoints[0, 1] + ScaleY(20f, small, graphicsDevice.PreferredBackBufferHeight);
 
       topLeftVertical.Vertex1 = new Vector2(tiePoints[0, 0], tiePoints[0, 1]);
       topLeftVertical.Vertex2 = new Vector2(tiePoints[2, 0], tiePoints[2, 1]);
@@ -2015,8 +2015,8 @@ namespace ScreenHandler.ScreenEngine
       Segment topHorizontal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       Segment rightVertical = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       // Get height and width of screen and scale them down if the mini version of the digit is needed
-      float screenWidth = (float)graphicsDevice.PreferredBackBufferHeight,
-        screenHeight = (float)graphicsDevice.PreferredBackBufferHeight;
+      float screenWidth = graphicsDevice.PreferredBackBufferHeight,
+        screenHeight = graphicsDevice.PreferredBackBufferHeight;
 
       float[,] tiePoints = new float[6, 2];
 
@@ -2028,18 +2028,18 @@ namespace ScreenHandler.ScreenEngine
       }
 
       // Set up the points of the segment
-      tiePoints[0, 0] = -ScaleX((float)7.5, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[0, 1] = -ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[0, 0] = -ScaleX(7.5f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[0, 1] = -ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[1, 0] = tiePoints[0, 0];
-      tiePoints[1, 1] = tiePoints[0, 1] + ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[1, 1] = tiePoints[0, 1] + ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[2, 0] = tiePoints[0, 0];
-      tiePoints[2, 1] = tiePoints[0, 1] + ScaleY((float)20, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[3, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[2, 1] = tiePoints[0, 1] + ScaleY(20f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[3, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[3, 1] = tiePoints[0, 1];
-      tiePoints[4, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[4, 1] = tiePoints[0, 1] + ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[5, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[5, 1] = tiePoints[0, 1] + ScaleY((float)20, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[4, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[4, 1] = tiePoints[0, 1] + ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[5, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[5, 1] = tiePoints[0, 1] + ScaleY(20f, small, graphicsDevice.PreferredBackBufferHeight);
 
       topHorizontal.Vertex1 = new Vector2(tiePoints[0, 0], tiePoints[0, 1]);
       topHorizontal.Vertex2 = new Vector2(tiePoints[3, 0], tiePoints[3, 1]);
@@ -2068,8 +2068,8 @@ namespace ScreenHandler.ScreenEngine
       Segment topLeftVertical = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       Segment topRightVertical = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       // Get height and width of screen and scale them down if the mini version of the digit is needed
-      float screenWidth = (float)graphicsDevice.PreferredBackBufferHeight,
-        screenHeight = (float)graphicsDevice.PreferredBackBufferHeight;
+      float screenWidth = graphicsDevice.PreferredBackBufferHeight,
+        screenHeight = graphicsDevice.PreferredBackBufferHeight;
 
       float[,] tiePoints = new float[6, 2];
 
@@ -2081,18 +2081,18 @@ namespace ScreenHandler.ScreenEngine
       }
 
       // Set up the points of the segment
-      tiePoints[0, 0] = -ScaleX((float)7.5, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[0, 1] = -ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[0, 0] = -ScaleX(7.5f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[0, 1] = -ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[1, 0] = tiePoints[0, 0];
-      tiePoints[1, 1] = tiePoints[0, 1] + ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[1, 1] = tiePoints[0, 1] + ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[2, 0] = tiePoints[0, 0];
-      tiePoints[2, 1] = tiePoints[0, 1] + ScaleY((float)20, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[3, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[2, 1] = tiePoints[0, 1] + ScaleY(20f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[3, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[3, 1] = tiePoints[0, 1];
-      tiePoints[4, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[4, 1] = tiePoints[0, 1] + ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[5, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[5, 1] = tiePoints[0, 1] + ScaleY((float)20, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[4, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[4, 1] = tiePoints[0, 1] + ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[5, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[5, 1] = tiePoints[0, 1] + ScaleY(20f, small, graphicsDevice.PreferredBackBufferHeight);
 
       topLeftVertical.Vertex1 = new Vector2(tiePoints[0, 0], tiePoints[0, 1]);
       topLeftVertical.Vertex2 = new Vector2(tiePoints[2, 0], tiePoints[2, 1]);
@@ -2147,8 +2147,8 @@ namespace ScreenHandler.ScreenEngine
       Segment middleHorizontal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       Segment topRightVertical = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       // Get height and width of screen and scale them down if the mini version of the digit is needed
-      float screenWidth = (float)graphicsDevice.PreferredBackBufferHeight,
-        screenHeight = (float)graphicsDevice.PreferredBackBufferHeight;
+      float screenWidth = graphicsDevice.PreferredBackBufferHeight,
+        screenHeight = graphicsDevice.PreferredBackBufferHeight;
 
       float[,] tiePoints = new float[6, 2];
 
@@ -2160,18 +2160,18 @@ namespace ScreenHandler.ScreenEngine
       }
 
       // Set up the points of the segment
-      tiePoints[0, 0] = -ScaleX((float)7.5, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[0, 1] = -ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[0, 0] = -ScaleX(7.5f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[0, 1] = -ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[1, 0] = tiePoints[0, 0];
-      tiePoints[1, 1] = tiePoints[0, 1] + ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[1, 1] = tiePoints[0, 1] + ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[2, 0] = tiePoints[0, 0];
-      tiePoints[2, 1] = tiePoints[0, 1] + ScaleY((float)20, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[3, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[2, 1] = tiePoints[0, 1] + ScaleY(20f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[3, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
       tiePoints[3, 1] = tiePoints[0, 1];
-      tiePoints[4, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[4, 1] = tiePoints[0, 1] + ScaleY((float)10, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[5, 0] = tiePoints[0, 0] + ScaleX((float)15, small, graphicsDevice.PreferredBackBufferHeight);
-      tiePoints[5, 1] = tiePoints[0, 1] + ScaleY((float)20, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[4, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[4, 1] = tiePoints[0, 1] + ScaleY(10f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[5, 0] = tiePoints[0, 0] + ScaleX(15f, small, graphicsDevice.PreferredBackBufferHeight);
+      tiePoints[5, 1] = tiePoints[0, 1] + ScaleY(20f, small, graphicsDevice.PreferredBackBufferHeight);
 
       topHorizontal.Vertex1 = new Vector2(tiePoints[0, 0], tiePoints[0, 1]);
       topHorizontal.Vertex2 = new Vector2(tiePoints[3, 0], tiePoints[3, 1]);
@@ -2219,10 +2219,10 @@ namespace ScreenHandler.ScreenEngine
 
       // For a full-size figure the grid spans -10 to 10 on each axis in steps of 5. The small flag
       // is always false here, so enemies have no halved version.
-      float outerX = ScaleX((float)10, false, graphicsDevice.PreferredBackBufferHeight);
-      float innerX = ScaleX((float)5, false, graphicsDevice.PreferredBackBufferHeight);
-      float outerY = ScaleY((float)10, false, graphicsDevice.PreferredBackBufferHeight);
-      float innerY = ScaleY((float)5, false, graphicsDevice.PreferredBackBufferHeight);
+      float outerX = ScaleX(10f, false, graphicsDevice.PreferredBackBufferHeight);
+      float innerX = ScaleX(5f, false, graphicsDevice.PreferredBackBufferHeight);
+      float outerY = ScaleY(10f, false, graphicsDevice.PreferredBackBufferHeight);
+      float innerY = ScaleY(5f, false, graphicsDevice.PreferredBackBufferHeight);
 
       float[] columns = { -outerX, -innerX, 0, innerX, outerX };
       float[] rows = { -outerY, -innerY, 0, innerY, outerY };
@@ -2277,7 +2277,7 @@ namespace ScreenHandler.ScreenEngine
                        segment12Vertex1Point, segment12Vertex2Point };
 
       // The offset of 15 shifts the whole figure right by 15 units relative to its centre.
-      SetupSegments(enemy, graphicsDevice, basicEffect, segmentArray, points, (float)15, vertexDec);
+      SetupSegments(enemy, graphicsDevice, basicEffect, segmentArray, points, 15f, vertexDec);
     }
 
     /// <summary>
@@ -2312,7 +2312,7 @@ namespace ScreenHandler.ScreenEngine
                        segment12Vertex1Point, segment12Vertex2Point };
 
       // An offset of 0 skips the shifting loop entirely.
-      SetupSegments(enemy, graphicsDevice, basicEffect, segmentArray, points, (float)0, vertexDec);
+      SetupSegments(enemy, graphicsDevice, basicEffect, segmentArray, points, 0f, vertexDec);
     }
 
     /// <summary>
@@ -2346,7 +2346,7 @@ namespace ScreenHandler.ScreenEngine
                        segment11Vertex1Point, segment11Vertex2Point,
                        segment12Vertex1Point, segment12Vertex2Point };
 
-      SetupSegments(enemy, graphicsDevice, basicEffect, segmentArray, points, (float)0, vertexDec);
+      SetupSegments(enemy, graphicsDevice, basicEffect, segmentArray, points, 0f, vertexDec);
     }
 
     /// <summary>
@@ -2380,7 +2380,7 @@ namespace ScreenHandler.ScreenEngine
                        segment11Vertex1Point, segment11Vertex2Point,
                        segment12Vertex1Point, segment12Vertex2Point };
 
-      SetupSegments(enemy, graphicsDevice, basicEffect, segmentArray, points, (float)0, vertexDec);
+      SetupSegments(enemy, graphicsDevice, basicEffect, segmentArray, points, 0f, vertexDec);
     }
 
     /// <summary>
@@ -2414,7 +2414,7 @@ namespace ScreenHandler.ScreenEngine
                        segment11Vertex1Point, segment11Vertex2Point,
                        segment12Vertex1Point, segment12Vertex2Point };
 
-      SetupSegments(enemy, graphicsDevice, basicEffect, segmentArray, points, (float)0, vertexDec);
+      SetupSegments(enemy, graphicsDevice, basicEffect, segmentArray, points, 0f, vertexDec);
     }
 
     /// <summary>

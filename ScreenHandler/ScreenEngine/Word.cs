@@ -27,7 +27,7 @@ namespace ScreenHandler.ScreenEngine
 
             // Half the character count, used to centre the row: with 4 characters middle is 2.0,
             // so index 0 sits 50 units left of where and index 3 sits 25 units right.
-            float middle = (float)p_word.Length / 2.0f;
+            float middle = p_word.Length / 2.0f;
 
             // Each letter is spaced 25 units apart horizontally; iScreenWidth is not used in the
             // layout.
