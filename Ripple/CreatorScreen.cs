@@ -448,11 +448,9 @@ namespace Ripple
                 // linePoints, so the Save methods can read pairs 0/1, 2/3 and so on as segment
                 // ends.
                 int[] savedPointsArray = new int[24];
-                int   count;
                 
                 for ( int i = 0; i < linePoints.Length; i++ )
                     {
-                        count = 0;
                         // fPoints holds 25 rows of two floats, so Length / 2 is the marker count
                         // of 25.
                         for ( int j = 0; j < fPoints.Length / 2; j++ )
@@ -461,12 +459,9 @@ namespace Ripple
                                 // the origin, so its entry stays 0.
                                 if ( new Vector2( fPoints[ j, 0 ], fPoints[ j, 1 ] ) == linePoints[ i ] )
                                         {
-                                            savedPointsArray[ i ] = count;
+                                            savedPointsArray[ i ] = j;
                                             
                                         }
-                                        // count always equals j here, so the stored value is the
-                                        // index of the matching marker.
-                                        count++;
                             }
 
                         // An empty second end repeats the first, so a point left without its pair

@@ -80,7 +80,6 @@ namespace Ripple
         public LogoScreen(GameTime p_gatTimer)
             : base(Ripple.Graphics, Ripple.BasicFX, Ripple.Game, StaticVariables.PlayerIndex, Ripple.VertexDec)
         {
-            float w = Ripple.ScreenHeight;
             Vector2 offSet = StaticVariables.VerticalOffSet;
             Vector2 center = FindCenter();
 

@@ -146,7 +146,6 @@ namespace ScreenHandler.ScreenEngine
     {
       Segment segment1 = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
 
-      float screenWidth = graphicsDevice.PreferredBackBufferWidth;
       int screenHeight = graphicsDevice.PreferredBackBufferHeight;
 
       float[,] tiePoints = new float[2, 2];  // 2 points for a line
@@ -239,7 +238,6 @@ namespace ScreenHandler.ScreenEngine
     private static float ScaleX(float fX, bool small, int screenHeight)
     {
       int divisor = 1;
-      float seven_point_five_height = screenHeight / 0.75f;
 
       if (small == true)
       {
@@ -1530,19 +1528,9 @@ namespace ScreenHandler.ScreenEngine
       Segment leftVertical = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       Segment rightVertical = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       Segment bottomHorizontal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
-      // Get height and width of screen and scale them down if the mini version of the digit is needed
-      float screenWidth = graphicsDevice.PreferredBackBufferHeight, 
-        screenHeight = graphicsDevice.PreferredBackBufferHeight;
 
       // There are six points for the digit grid, each holding an x and a y.
       float[,] tiePoints = new float[6, 2];
-
-      // If this is the mini segment then all points need to be halved in the Y and X axes
-      if (small == true)
-      {
-        screenWidth /= 2;
-        screenHeight /= 2;
-      }
 
       // Set up the points of the segment
       tiePoints[0, 0] = -ScaleX(7.5f, small, graphicsDevice.PreferredBackBufferHeight);
@@ -1599,18 +1587,7 @@ namespace ScreenHandler.ScreenEngine
     {
       Segment rightVertical = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
 
-      // Get height and width of screen and scale them down if the mini version of the digit is needed
-      float screenWidth = graphicsDevice.PreferredBackBufferHeight,
-        screenHeight = graphicsDevice.PreferredBackBufferHeight;
-
       float[,] tiePoints = new float[6, 2];
-
-      // If this is the mini segment then all points need to be halved in the Y and X axes
-      if (small == true)
-      {
-        screenWidth /= 2;
-        screenHeight /= 2;
-      }
 
       // Set up the points of the segment
       tiePoints[0, 0] = -ScaleX(7.5f, small, graphicsDevice.PreferredBackBufferHeight);
@@ -1644,18 +1621,7 @@ namespace ScreenHandler.ScreenEngine
       Segment bottomLeftVertical = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       Segment bottomHorizontal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
 
-      // Get height and width of screen and scale them down if the mini version of the digit is needed
-      float screenWidth = graphicsDevice.PreferredBackBufferHeight,
-        screenHeight = graphicsDevice.PreferredBackBufferHeight;
-
       float[,] tiePoints = new float[6, 2];
-
-      // If this is the mini segment then all points need to be halved in the Y and X axes
-      if (small == true)
-      {
-        screenWidth /= 2;
-        screenHeight /= 2;
-      }
 
       // Set up the points of the segment
       tiePoints[0, 0] = -ScaleX(7.5f, small, graphicsDevice.PreferredBackBufferHeight);
@@ -1725,18 +1691,7 @@ namespace ScreenHandler.ScreenEngine
       Segment bottomRightVertical = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       Segment bottomHorizontal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
 
-      // Get height and width of screen and scale them down if the mini version of the digit is needed
-      float screenWidth = graphicsDevice.PreferredBackBufferHeight,
-        screenHeight = graphicsDevice.PreferredBackBufferHeight;
-
       float[,] tiePoints = new float[6, 2];
-
-      // If this is the mini segment then all points need to be halved in the Y and X axes
-      if (small == true)
-      {
-        screenWidth /= 2;
-        screenHeight /= 2;
-      }
 
       // Set up the points of the segment
       tiePoints[0, 0] = -ScaleX(7.5f, small, graphicsDevice.PreferredBackBufferHeight);
@@ -1804,18 +1759,7 @@ namespace ScreenHandler.ScreenEngine
       Segment topRightVertical = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       Segment middleHorizontal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
 
-      // Get height and width of screen and scale them down if the mini version of the digit is needed
-      float screenWidth = graphicsDevice.PreferredBackBufferHeight,
-        screenHeight = graphicsDevice.PreferredBackBufferHeight;
-
       float[,] tiePoints = new float[6, 2];
-
-      // If this is the mini segment then all points need to be halved in the Y and X axes
-      if (small == true)
-      {
-        screenWidth /= 2;
-        screenHeight /= 2;
-      }
 
       // Set up the points of the segment
       tiePoints[0, 0] = -ScaleX(7.5f, small, graphicsDevice.PreferredBackBufferHeight);
@@ -1867,18 +1811,7 @@ namespace ScreenHandler.ScreenEngine
       Segment bottomRightVertical = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       Segment bottomHorizontal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
 
-      // Get height and width of screen and scale them down if the mini version of the digit is needed
-      float screenWidth = graphicsDevice.PreferredBackBufferHeight,
-        screenHeight = graphicsDevice.PreferredBackBufferHeight;
-
       float[,] tiePoints = new float[6, 2];
-
-      // If this is the mini segment then all points need to be halved in the Y and X axes
-      if (small == true)
-      {
-        screenWidth /= 2;
-        screenHeight /= 2;
-      }
 
       // Set up the points of the segment
       tiePoints[0, 0] = -ScaleX(7.5f, small, graphicsDevice.PreferredBackBufferHeight);
@@ -1946,18 +1879,8 @@ namespace ScreenHandler.ScreenEngine
       Segment bottomLeftVertical = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       Segment bottomHorizontal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       Segment middleHorizontal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
-      // Get height and width of screen and scale them down if the mini version of the digit is needed
-      float screenWidth = graphicsDevice.PreferredBackBufferHeight,
-        screenHeight = graphicsDevice.PreferredBackBufferHeight;
 
       float[,] tiePoints = new float[6, 2];
-
-      // If this is the mini segment then all points need to be halved in the Y and X axes
-      if (small == true)
-      {
-        screenWidth /= 2;
-        screenHeight /= 2;
-      }
 
       // Set up the points of the segment
       tiePoints[0, 0] = -ScaleX(7.5f, small, graphicsDevice.PreferredBackBufferHeight);
@@ -2014,18 +1937,8 @@ namespace ScreenHandler.ScreenEngine
     {
       Segment topHorizontal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       Segment rightVertical = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
-      // Get height and width of screen and scale them down if the mini version of the digit is needed
-      float screenWidth = graphicsDevice.PreferredBackBufferHeight,
-        screenHeight = graphicsDevice.PreferredBackBufferHeight;
 
       float[,] tiePoints = new float[6, 2];
-
-      // If this is the mini segment then all points need to be halved in the Y and X axes
-      if (small == true)
-      {
-        screenWidth /= 2;
-        screenHeight /= 2;
-      }
 
       // Set up the points of the segment
       tiePoints[0, 0] = -ScaleX(7.5f, small, graphicsDevice.PreferredBackBufferHeight);
@@ -2067,18 +1980,8 @@ namespace ScreenHandler.ScreenEngine
       Segment bottomHorizontal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       Segment topLeftVertical = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       Segment topRightVertical = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
-      // Get height and width of screen and scale them down if the mini version of the digit is needed
-      float screenWidth = graphicsDevice.PreferredBackBufferHeight,
-        screenHeight = graphicsDevice.PreferredBackBufferHeight;
 
       float[,] tiePoints = new float[6, 2];
-
-      // If this is the mini segment then all points need to be halved in the Y and X axes
-      if (small == true)
-      {
-        screenWidth /= 2;
-        screenHeight /= 2;
-      }
 
       // Set up the points of the segment
       tiePoints[0, 0] = -ScaleX(7.5f, small, graphicsDevice.PreferredBackBufferHeight);
@@ -2146,18 +2049,8 @@ namespace ScreenHandler.ScreenEngine
       Segment topLeftVertical = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       Segment middleHorizontal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       Segment topRightVertical = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
-      // Get height and width of screen and scale them down if the mini version of the digit is needed
-      float screenWidth = graphicsDevice.PreferredBackBufferHeight,
-        screenHeight = graphicsDevice.PreferredBackBufferHeight;
 
       float[,] tiePoints = new float[6, 2];
-
-      // If this is the mini segment then all points need to be halved in the Y and X axes
-      if (small == true)
-      {
-        screenWidth /= 2;
-        screenHeight /= 2;
-      }
 
       // Set up the points of the segment
       tiePoints[0, 0] = -ScaleX(7.5f, small, graphicsDevice.PreferredBackBufferHeight);
