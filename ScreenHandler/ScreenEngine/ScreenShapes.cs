@@ -749,7 +749,7 @@ namespace ScreenHandler.ScreenEngine
     public static void BuildI(Entity word, bool small, GraphicsDeviceManager graphicsDevice, BasicEffect basicEffect, VertexDeclaration vecDec)
     {
       Segment horizontal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
-      Segment vertcalInnerRightSide = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
+      Segment verticalInnerRightSide = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       Segment verticalRightSide = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
 
       float[,] tiePoints = LetterPoints(small, graphicsDevice);
@@ -763,14 +763,14 @@ namespace ScreenHandler.ScreenEngine
 
       word.AddSegment(horizontal);
 
-      vertcalInnerRightSide.Vertex1 = new Vector2(tiePoints[5, 0], tiePoints[5, 1]);
-      vertcalInnerRightSide.Vertex2 = new Vector2(tiePoints[7, 0], tiePoints[7, 1]);
+      verticalInnerRightSide.Vertex1 = new Vector2(tiePoints[5, 0], tiePoints[5, 1]);
+      verticalInnerRightSide.Vertex2 = new Vector2(tiePoints[7, 0], tiePoints[7, 1]);
 
       // Added to set originals referring to when GameInput is not used
-      vertcalInnerRightSide.OriginalVertex1 = vertcalInnerRightSide.Vertex1;
-      vertcalInnerRightSide.OriginalVertex2 = vertcalInnerRightSide.Vertex2;
+      verticalInnerRightSide.OriginalVertex1 = verticalInnerRightSide.Vertex1;
+      verticalInnerRightSide.OriginalVertex2 = verticalInnerRightSide.Vertex2;
 
-      word.AddSegment(vertcalInnerRightSide);
+      word.AddSegment(verticalInnerRightSide);
 
       verticalRightSide.Vertex1 = new Vector2(tiePoints[4, 0], tiePoints[4, 1]);
       verticalRightSide.Vertex2 = new Vector2(tiePoints[12, 0], tiePoints[12, 1]);
@@ -1227,7 +1227,7 @@ namespace ScreenHandler.ScreenEngine
     public static void BuildS(Entity word, bool small, GraphicsDeviceManager graphicsDevice, BasicEffect basicEffect, VertexDeclaration vecDec)
     {
       Segment topLeftDiagonal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
-      Segment topfRightDiagonal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
+      Segment topRightDiagonal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       Segment bottomRightDiagonal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       Segment bottomLeftDiagonal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       Segment middleHorizontal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
@@ -1243,14 +1243,14 @@ namespace ScreenHandler.ScreenEngine
 
       word.AddSegment(topLeftDiagonal);
 
-      topfRightDiagonal.Vertex1 = new Vector2(tiePoints[5, 0], tiePoints[5, 1]);
-      topfRightDiagonal.Vertex2 = new Vector2(tiePoints[1, 0], tiePoints[1, 1]);
+      topRightDiagonal.Vertex1 = new Vector2(tiePoints[5, 0], tiePoints[5, 1]);
+      topRightDiagonal.Vertex2 = new Vector2(tiePoints[1, 0], tiePoints[1, 1]);
 
       // Added to set originals referring to when GameInput is not used
-      topfRightDiagonal.OriginalVertex1 = topfRightDiagonal.Vertex1;
-      topfRightDiagonal.OriginalVertex2 = topfRightDiagonal.Vertex2;
+      topRightDiagonal.OriginalVertex1 = topRightDiagonal.Vertex1;
+      topRightDiagonal.OriginalVertex2 = topRightDiagonal.Vertex2;
 
-      word.AddSegment(topfRightDiagonal);
+      word.AddSegment(topRightDiagonal);
 
       bottomRightDiagonal.Vertex1 = new Vector2(tiePoints[1, 0], tiePoints[1, 1]);
       bottomRightDiagonal.Vertex2 = new Vector2(tiePoints[11, 0], tiePoints[11, 1]);
@@ -1426,19 +1426,19 @@ namespace ScreenHandler.ScreenEngine
 
     public static void BuildX(Entity word, bool small, GraphicsDeviceManager graphicsDevice, BasicEffect basicEffect, VertexDeclaration vecDec)
     {
-      Segment vertial = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
+      Segment vertical = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
       Segment diagonal = new Segment(graphicsDevice.GraphicsDevice, basicEffect, vecDec);
 
       float[,] tiePoints = LetterPoints(small, graphicsDevice);
 
-      vertial.Vertex1 = new Vector2(tiePoints[0, 0], tiePoints[0, 1]);
-      vertial.Vertex2 = new Vector2(tiePoints[12, 0], tiePoints[12, 1]);
+      vertical.Vertex1 = new Vector2(tiePoints[0, 0], tiePoints[0, 1]);
+      vertical.Vertex2 = new Vector2(tiePoints[12, 0], tiePoints[12, 1]);
 
       // Added to set originals referring to when GameInput is not used
-      vertial.OriginalVertex1 = vertial.Vertex1;
-      vertial.OriginalVertex2 = vertial.Vertex2;
+      vertical.OriginalVertex1 = vertical.Vertex1;
+      vertical.OriginalVertex2 = vertical.Vertex2;
 
-      word.AddSegment(vertial);
+      word.AddSegment(vertical);
 
       diagonal.Vertex1 = new Vector2(tiePoints[4, 0], tiePoints[4, 1]);
       diagonal.Vertex2 = new Vector2(tiePoints[8, 0], tiePoints[8, 1]);
